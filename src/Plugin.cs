@@ -35,8 +35,8 @@ namespace obveNix
             ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaManeken", typeof(MitaManeken));
             ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaCore", typeof(MitaCore));
             ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaChibi", typeof(MitaChibi));
-            ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaPlayerChibi", typeof(mitaPlayer));
-            ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaPlayer", typeof(ChibiPlayer));
+            ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaPlayerChibi", typeof(ChibiPlayer));
+            ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaPlayer", typeof(mitaPlayer));
             ModelReplacementAPI.RegisterSuitModelReplacement("seldevel_MitaVamp", typeof(MitaVamp));
 
             //节日版 
